@@ -46,4 +46,6 @@ namespace PDFCreatorProfessional
             );
         }
     }
+
+    public class ProfessionalEditionProperties : IEditionProperties { public string Name => "PDFCreator Professional"; }
 }
